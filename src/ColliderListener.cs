@@ -10,9 +10,6 @@ public class ColliderListener : MonoBehaviour
     public delegate void TriggerDelegate(Collider other);
 
     public ColliderDelegate onCollisionEnter;
-    /// <summary>
-    /// No OnCollisionStay method exists, so this delegate never fires from here.
-    /// </summary>
     public ColliderDelegate onCollisionStay;
     public ColliderDelegate onCollisionExit;
 
@@ -25,6 +22,14 @@ public class ColliderListener : MonoBehaviour
         if (onCollisionEnter != null)
         {
             onCollisionEnter(other);
+        }
+    }
+
+    void OnCollisionStay(Collision other)
+    {
+        if (onCollisionStay != null)
+        {
+            onCollisionStay(other);
         }
     }
 

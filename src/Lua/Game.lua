@@ -1,0 +1,5 @@
+Game = {}
+
+function Game.ShareCallBack(args)
+    print("Game.ShareCallBack " .. args)
+end
