@@ -92,7 +92,7 @@ public class PlayControl : MonoBehaviour {
 
             float h = touch.horizontal;
             float v = touch.vertical;
-            bool isMove = h != 0.0f || v != 0.0f; ;
+            bool isMove = h != 0.0f || v != 0.0f;
             if (anim)
             {
                 anim.SetBool("run", isMove);
