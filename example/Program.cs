@@ -1,4 +1,4 @@
-// The engine's part: builds the scene as Unity would and sends it each job's messages.
+// The engine's part: builds the scene as Unity would and sends it each script's messages.
 using UnityEngine;
 using UnityEngine.EventSystems;
 

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using Xunit;
 
 // One class: the stand-in's scene is static, and xunit runs classes in parallel.
-public class JobTests
+public class ScriptTests
 {
     static PlayControl Player()
     {
